@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class CameraPlayer : MonoBehaviour {
+	public Transform player;
+	private float delay;
+	
+	void Awake(){
+		delay = Time.time;
+	}
+
+	// Update is called once per frame
+	void Update () {
+		// For the first second after Awake the camera stays still. After that it follows 4 units
+		// ahead of the player on x, with y fixed at 0.
+		if (Time.time - delay > 1f){
+			transform.position = new Vector3(player.position.x + 4f, 0, -10 );
+		}
+	}
+}

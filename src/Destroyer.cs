@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class Destroyer : MonoBehaviour {
+	private bool dead = false;
+	private float cont;
+	
+
+	void FixedUpdate () {
+		// The game-over scene loads two seconds after the player enters.
+		if (dead && Time.time - cont > 2f){
+			Application.LoadLevel(3);
+		}
+	}
+	
+	void OnTriggerEnter2D(Collider2D obj){
+		// Every trigger entry resets this flag.
+		dead = false;
+		if(obj.tag == "Player"){
+			cont = Time.time;
+			dead = true;
+			audio.Play();
+		}else
+		if (obj.gameObject.transform.parent){
+			Destroy(obj.gameObject.transform.parent.gameObject);
+		}else {
+			Destroy(obj.gameObject);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class TouchButton : MonoBehaviour {
+	public GameObject player;
+
+	// Update is called once per frame
+	void Update () {
+		if (Input.touches.Length > 0)
+		{
+			for (int i = 0; i < Input.touchCount; ++i)
+			{
+			  if (guiTexture.HitTest(Input.GetTouch(i).position) )
+			  {
+					Touch touch = Input.GetTouch(i);
+			        // Began sets the jump flag and Ended clears it. A tap released before landing
+			        // never jumps.
+			        if (touch.phase == TouchPhase.Began)
+			        	player.SendMessage("Jump");
+					if (Input.GetTouch(i).phase == TouchPhase.Ended){
+						player.SendMessage("NotJump");
+					}
+			  }
+			}
+		}
+	}
+}
