@@ -13,8 +13,6 @@ public class Destroyer : MonoBehaviour {
 	}
 	
 	void OnTriggerEnter2D(Collider2D obj){
-		// Every trigger entry resets this flag.
-		dead = false;
 		if(obj.tag == "Player"){
 			cont = Time.time;
 			dead = true;

@@ -74,14 +74,15 @@ public class GameTests {
 	[Fact]
 	public void HoleDestroysWhatEntersAndEndsRun() {
 		Program.Load(2);
+		Run("", 300);
+		Ends("sound Hole");
 		var coin = Find("Coin");
 		coin.gameObject.Add(new Rigidbody2D());
 		coin.position = new Vector2(-50, -8);
 		coin.parent = Find("Spawner");
-		Run("", 300);
+		Run("", 2);
 		Assert.Null(GameObject.Find("Spawner"));
-		Ends("sound Hole");
-		Run("", 100);
+		Run("", 98);
 		Ends("scene 3");
 	}
 
