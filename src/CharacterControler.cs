@@ -11,7 +11,7 @@ public class CharacterControler : MonoBehaviour {
 	private Animator anim;
 	public Transform groundCheck;
 	public LayerMask whatGround;
-	private float contVelo;
+	private float lastSpeedUp;
 	private playerScore score;
 	
 	// Use this for initialization
@@ -30,10 +30,10 @@ public class CharacterControler : MonoBehaviour {
 		anim.SetBool("Ground", grounded);
 		rigidbody2D.velocity = new Vector2 (speed, rigidbody2D.velocity.y);
 		
-		// contVelo starts at 0, so speed goes 5, then 6 once Time.time passes 10, then 7 after 20,
+		// lastSpeedUp starts at 0, so speed goes 5, then 6 once Time.time passes 10, then 7 after 20,
 		// and so on.
-		if (Time.time - contVelo > 10f){
-			contVelo = Time.time;
+		if (Time.time - lastSpeedUp > 10f){
+			lastSpeedUp = Time.time;
 			speed ++;
 		}
 		// A touch flag set in the air stays set until landing or release. Holding space jumps

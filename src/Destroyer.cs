@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class Destroyer : MonoBehaviour {
 	private bool dead = false;
-	private float cont;
+	private float deathTime;
 	
 
 	void FixedUpdate () {
 		// The game-over scene loads two seconds after the player enters.
-		if (dead && Time.time - cont > 2f){
+		if (dead && Time.time - deathTime > 2f){
 			Application.LoadLevel(3);
 		}
 	}
 	
 	void OnTriggerEnter2D(Collider2D obj){
 		if(obj.tag == "Player"){
-			cont = Time.time;
+			deathTime = Time.time;
 			dead = true;
 			audio.Play();
 		}else
