@@ -10,8 +10,8 @@ public class playerScore : MonoBehaviour {
 		score += Time.deltaTime;
 	}
 	
-	public void increaseScore (float aux){
-		score += aux;
+	public void increaseScore (float amount){
+		score += amount;
 	}
 	
 	void OnGUI(){
