@@ -8,7 +8,7 @@ public class ResetButton : MonoBehaviour {
 		float posy = (Screen.height - 80);
 		// GUITexture position uses viewport units from 0 to 1. On 1280x720, x is 1050/1280 ≈ 0.82
 		// and y is 640/720 − 0.05 ≈ 0.84.
-		transform.position = new Vector2 ( (float) posx /Screen.width , (float) posy/Screen.height - 0.05f);
+		transform.position = new Vector2 ( posx /Screen.width , posy/Screen.height - 0.05f);
 		
 	}
 	
