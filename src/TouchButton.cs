@@ -11,10 +11,9 @@ public class TouchButton : MonoBehaviour {
 			{
 			  if (guiTexture.HitTest(Input.GetTouch(i).position) )
 			  {
-					Touch touch = Input.GetTouch(i);
 			        // Began sets the jump flag and Ended clears it. A tap released before landing
 			        // never jumps.
-			        if (touch.phase == TouchPhase.Began)
+			        if (Input.GetTouch(i).phase == TouchPhase.Began)
 			        	player.SendMessage("Jump");
 					if (Input.GetTouch(i).phase == TouchPhase.Ended){
 						player.SendMessage("NotJump");
